@@ -95,10 +95,10 @@ public sealed class PostgresCustomerQuery
             // is ever null. Example: first name "A", blank family name gives "A".
             var row = new ExternalCustomer()
             {
-                CustomerName = reader.IsDBNull(0) ? "" : reader.GetString(0),
-                CustomerCompanyName = reader.IsDBNull(1) ? "" : reader.GetString(1),
-                LicencePlate = reader.IsDBNull(2) ? "" : reader.GetString(2),
-                Description = reader.IsDBNull(3) ? "" : reader.GetString(3)
+                customer_name = reader.IsDBNull(0) ? "" : reader.GetString(0),
+                customer_company_name = reader.IsDBNull(1) ? "" : reader.GetString(1),
+                licence_plate = reader.IsDBNull(2) ? "" : reader.GetString(2),
+                description = reader.IsDBNull(3) ? "" : reader.GetString(3)
             };
 
             result.Add(row);

@@ -136,9 +136,6 @@ namespace MYNotes.Forms
             InitializeComponent();
 
             ///-- Init
-            this.BackColor = note.ColorFromText;
-            this.richTextBoxBody.BackColor = note.ColorFromText;
-
             checkMouseTimer = new Timer();
             checkMouseTimer.Interval = 100;
             checkMouseTimer.Tick += CheckMouseTimer_Tick;
@@ -163,6 +160,8 @@ namespace MYNotes.Forms
             {
                 note.color = Settings.Default.NoteForm_Background_Color.ToArgb().ToString();
             }
+            this.BackColor = note.ColorFromText;
+            this.richTextBoxBody.BackColor = note.ColorFromText;
         }
 
         private void AddEvents()

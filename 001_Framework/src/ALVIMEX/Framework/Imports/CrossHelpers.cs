@@ -54,14 +54,14 @@ namespace ALVIMEX.Framework.Imports
 
 
             // read ad files (Addresse: Customer)
-            latestFzFeed = Framework.Helpers.FileHelper.GetFileByAge(inputDirectory, true, "*_" + Properties.Settings.Default.ImportCrossFileNameFzCsvGz);
+            latestFzFeed = Framework.Helpers.FileHelper.GetFileByAge(inputDirectory, true, "*_" + Properties.Settings.Default.ImportCrossFileNameAdCsvGz);
             if (File.Exists(latestFzFeed))
             {
                 ReadCustomerGzFile(latestFzFeed);
             }
             else
             {
-                latestFzFeed = Framework.Helpers.FileHelper.GetFileByAge(inputDirectory, true, "*_" + Properties.Settings.Default.ImportCrossFileNameFzCsv);
+                latestFzFeed = Framework.Helpers.FileHelper.GetFileByAge(inputDirectory, true, "*_" + Properties.Settings.Default.ImportCrossFileNameAdCsv);
                 if (File.Exists(latestFzFeed))
                 {
                     ReadCustomerCsvFile(latestFzFeed);

@@ -21,10 +21,10 @@ namespace ALVIMEX.Framework.Imports
                     .Select(c => new ExternalCustomer
                     {
                         salutation_id = "",
-                        customer_name = c.CustomerName,
-                        customer_company_name = c.CustomerCompanyName,
-                        licence_plate = c.LicencePlate,
-                        description = c.Description
+                        customer_name = c.customer_name,
+                        customer_company_name = c.customer_company_name,
+                        licence_plate = c.licence_plate,
+                        description = c.description
                     })
                     .Distinct()
                     .OrderBy(c => c.customer_name)

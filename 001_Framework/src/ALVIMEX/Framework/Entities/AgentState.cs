@@ -1,0 +1,6 @@
+namespace ALVIMEX.Framework.Entities
+{
+    public class AgentState
+    {
+    }
+}
