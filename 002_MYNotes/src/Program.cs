@@ -16,10 +16,7 @@ namespace MYNotes
             Logger.Init();
             SettingsManager.LoadLocalizationSettings(Settings.Default.Language);
 
-            foreach (var (note, noteFormSetting) in CurrentSession.LoadNotes())
-            {
-                OpenNote(note, noteFormSetting);
-            }
+            OpenSavedNotes();
 
             using (var notifyIcon = new NotifyIcon())
             {
@@ -61,6 +58,14 @@ namespace MYNotes
                 Application.Exit();
             });
             return menu;
+        }
+
+        public static void OpenSavedNotes()
+        {
+            foreach (var (note, noteFormSetting) in CurrentSession.LoadNotes())
+            {
+                OpenNote(note, noteFormSetting);
+            }
         }
 
         /// <summary>
