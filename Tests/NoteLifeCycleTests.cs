@@ -14,7 +14,7 @@ public class NoteLifeCycleTests : NoteTestBase
     [Fact]
     public void NewNoteFromTheTrayUsesTheSettings()
     {
-        Settings.Default.NoteForm_StartPosition = 10;
+        Settings.Default.NoteForm_StartPosition = 32;
         Settings.Default.NoteForm_Background_Color = Color.FromArgb(255, 170, 220, 255);
         Settings.Default.NoteForm_Font = new Font(FontFamily.GenericSerif, 14f);
         Settings.Default.NoteForm_Collapsed = true;
@@ -22,7 +22,8 @@ public class NoteLifeCycleTests : NoteTestBase
         var noteForm = NewNote();
 
         Assert.Equal(L.NOTEFORM_ToolStripMenuItem_NewNote_Text, noteForm.Text);
-        Assert.Equal(Screen.PrimaryScreen.WorkingArea.Location, noteForm.Location);
+        Assert.Equal(Screen.PrimaryScreen.WorkingArea.Right, noteForm.Right);
+        Assert.Equal(Screen.PrimaryScreen.WorkingArea.Bottom, noteForm.Top + noteForm.NoteFormSetting.Height);
         Assert.Equal(Color.FromArgb(255, 170, 220, 255).ToArgb(), noteForm.BackColor.ToArgb());
         Assert.Equal(Color.FromArgb(255, 170, 220, 255).ToArgb(), Find<RichTextBox>(noteForm).BackColor.ToArgb());
         Assert.Equal(14f, Find<RichTextBox>(noteForm).Font.Size);

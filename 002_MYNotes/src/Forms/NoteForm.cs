@@ -144,9 +144,7 @@ namespace MYNotes.Forms
             CreateContextMenu();
             AddEvents();
             
-            ///-- Position
             this.Note = note;
-            FormPositionHelper.SetFormPosition(this, Settings.Default.NoteForm_StartPosition);
 
             ///-- Font
             if (note.font == null)
@@ -154,6 +152,9 @@ namespace MYNotes.Forms
                 note.CurrentFont = Settings.Default.NoteForm_Font;
             }
             UserCustomFontHelper.ChangeControlFont(this, note.CurrentFont);
+
+            ///-- Position
+            FormPositionHelper.SetFormPosition(this, Settings.Default.NoteForm_StartPosition);
 
             ///-- Color
             if (note.color == null)
