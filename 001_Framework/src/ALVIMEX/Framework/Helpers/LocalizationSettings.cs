@@ -94,7 +94,7 @@ namespace ALVIMEX.Framework.Helpers
         public string NOTEFORM_buttonAdopt_Text { get; set; } = "&Annehmen";
         public string NOTEFORM_buttonCancel_Text { get; set; } = "&Stornieren";
         public string NOTEFORM_buttonDecline_Text { get; set; } = "Ab&lehnen";
-        public string NOTEFORM_MESSAGE_DELETE_NOTE_Text { get; set; } = "Wollen Sie diese Notiz wirklisch löschen?";
+        public string NOTEFORM_MESSAGE_DELETE_NOTE_Text { get; set; } = "Wollen Sie diese Notiz wirklich löschen?";
         public string NOTEFORM_MESSAGE_DELETE_NOTE_Caption { get; set; } = "Löschen";
         public string NOTEFORM_ToolStripMenuItem_BackgroundColor_Text { get; set; } = "Hintergrundfarbe";
         public string NOTEFORM_ToolStripMenuItem_BackgroundColor_Choose_Text { get; set; } = "wählen";
