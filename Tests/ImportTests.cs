@@ -72,6 +72,13 @@ public class ImportTests
             ("Herr", "Fink", null, null),
             ("Firma", "Service", "Muster GmbH", "M-MU 5")
         }, Rows());
+
+        // A second import shows only the rows of its own exports.
+        var next = NewDirectory();
+        File.WriteAllLines(Path.Combine(next, "20250701000000_de_psd_fz.csv"), new[] { carHeader, Car("5", "N-EU 5") });
+        File.WriteAllLines(Path.Combine(next, "20250701000000_de_psd_ad.csv"), new[] { "id;;name;vorname;;;;anrede", "5;;Neu;Nina;;;;Frau" });
+        CrossHelpers.ReadFiles(next);
+        Assert.Equal(new[] { ("Frau", "Nina Neu", (string)null, "N-EU 5") }, Rows());
     }
 
     [Fact]
@@ -82,12 +89,15 @@ public class ImportTests
         {
             "1".PadRight(10) + "Autohaus Berg".PadRight(30) + "GmbH".PadRight(30),
             "",
-            "2".PadRight(10) + "Meier".PadRight(30) + "".PadRight(30)
+            "2".PadRight(10) + "Meier".PadRight(30) + "".PadRight(30),
+            // trailing blanks trimmed
+            "3".PadRight(10) + "Fink"
         });
         File.WriteAllLines(Path.Combine(directory, "W01FZ.TXT"), new[]
         {
             "1".PadRight(40) + "B-AB 1".PadRight(10),
-            "1".PadRight(40) + "B-AB 2".PadRight(10)
+            "1".PadRight(40) + "B-AB 2".PadRight(10),
+            "3".PadRight(40) + "F-X 3"
         });
 
         VaudisClassicHelper.ReadFiles(directory);
@@ -96,8 +106,15 @@ public class ImportTests
         {
             ("", "", "Autohaus Berg GmbH", "B-AB 1"),
             ("", "", "Autohaus Berg GmbH", "B-AB 2"),
-            ("", "", "Meier", (string)null)
+            ("", "", "Meier", (string)null),
+            ("", "", "Fink", "F-X 3")
         }, Rows());
+
+        // A second import shows only the lines of its own files.
+        var next = NewDirectory();
+        File.WriteAllLines(Path.Combine(next, "W01AD.TXT"), new[] { "7".PadRight(10) + "Neu AG" });
+        VaudisClassicHelper.ReadFiles(next);
+        Assert.Equal(new[] { ("", "", "Neu AG", (string)null) }, Rows());
     }
 
     [Fact]

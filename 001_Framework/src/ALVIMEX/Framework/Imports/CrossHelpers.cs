@@ -17,8 +17,8 @@ namespace ALVIMEX.Framework.Imports
     public class CrossHelpers
     {
         /// <summary>
-        /// These lists are static and only appended to in this class, so rows read by an earlier
-        /// ReadFiles call stay in the lists and in the next merge.
+        /// These lists are static and cleared at the start of each ReadFiles call, so only the rows
+        /// of the current exports are merged.
         /// </summary>
         private static List<CrossImportCar> CrossCars { get; set; } = new List<CrossImportCar>();
         private static List<CrossImportCustomer> CrossCustomers { get; set; } = new List<CrossImportCustomer>();
@@ -32,6 +32,8 @@ namespace ALVIMEX.Framework.Imports
             {
                 return;
             }
+            CrossCars.Clear();
+            CrossCustomers.Clear();
 
             // read fz files (Fahrzeug: Car)
             string latestFzFeed;

@@ -12,8 +12,8 @@ namespace ALVIMEX.Framework.Imports
     public class VaudisClassicHelper
     {
         /// <summary>
-        /// These lists are static and only appended to here, so lines from earlier ReadFiles calls
-        /// stay in the next merge.
+        /// These lists are static and cleared at the start of each ReadFiles call, so only the
+        /// lines of the current files are merged.
         /// </summary>
         private static List<VaudisClassicImportCar> VaudisCars { get; set; } = new List<VaudisClassicImportCar>();
         private static List<VaudisClassicImportCustomer> VaudisCustomers { get; set; } = new List<VaudisClassicImportCustomer>();
@@ -21,6 +21,8 @@ namespace ALVIMEX.Framework.Imports
         {
             // check directory
             if (!Directory.Exists(inputDirectory)) return;
+            VaudisCars.Clear();
+            VaudisCustomers.Clear();
 
             // check and parse files
             //  Adresse, Company Name 1: 10-40, Company Name 2: 40-70 -> Customer Id: 0-10
@@ -74,12 +76,13 @@ namespace ALVIMEX.Framework.Imports
             }
         }
         /// <summary>
-        /// The line needs at least 70 characters; a shorter one throws from Substring and ends the
-        /// whole read. Name parts 10-40 and 40-70 are joined with a space, which the outer Trim
+        /// A line shorter than 70 characters, as when trailing blanks were trimmed, is padded with
+        /// blanks. Name parts 10-40 and 40-70 are joined with a space, which the outer Trim
         /// removes when one part is blank.
         /// </summary>
         private static VaudisClassicImportCustomer ParseCustomerLine(string line)
         {
+            line = line.PadRight(70);
             return new VaudisClassicImportCustomer {
                 CustomerId = line.Substring(0, 10).Trim(),
                 CompanyName = (line.Substring(10, 30).Trim() + " " + line.Substring(40, 30).Trim()).Trim() }; 
@@ -99,10 +102,11 @@ namespace ALVIMEX.Framework.Imports
             }
         }
         /// <summary>
-        /// The line needs at least 50 characters; the plate is columns 40 to 49.
+        /// A line shorter than 50 characters is padded with blanks; the plate is columns 40 to 49.
         /// </summary>
         private static VaudisClassicImportCar ParseCarLine(string line)
         {
+            line = line.PadRight(50);
             return new VaudisClassicImportCar
             {
                 CustomerId = line.Substring(0, 10).Trim(),
