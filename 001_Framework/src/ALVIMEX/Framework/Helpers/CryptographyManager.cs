@@ -41,7 +41,7 @@ namespace ALVIMEX.Framework.Helpers
 
         /// <summary>
         /// The plaintext is encoded as UTF-16, so each character is two bytes before padding. Any
-        /// exception returns the input unchanged.
+        /// exception is passed on, so a value is never returned unencrypted.
         /// </summary>
         public static string EncryptString(string strValue)
         {
@@ -81,7 +81,7 @@ namespace ALVIMEX.Framework.Helpers
             }
             catch
             {
-                return (strValue);
+                throw;
             }
         }
 
