@@ -26,7 +26,7 @@ public class LoggerTests : NoteTestBase
 
         Assert.False(noteForm.IsDisposed);
         var log = Directory.GetFiles(logDirectory).Except(before).Single();
-        Assert.Matches(@"Log_\d{14}\.json$", log);
+        Assert.Matches(@"Log_\d{17}\.json$", log);
         var entry = JsonDocument.Parse(File.ReadAllText(log)).RootElement;
         Assert.Equal("Notiz kaputt", entry.GetProperty("Message").GetString());
         Assert.Equal("System.InvalidOperationException", entry.GetProperty("ExceptionType").GetString());

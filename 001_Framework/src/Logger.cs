@@ -44,10 +44,9 @@ public static class Logger
             UserSecurityHelper.CurrentAgent.pc_user_name
         };
 
-        // File name style: Log_20251127153915.json
-        var fileName = $"Log_{DateTime.Now:yyyyMMddHHmmss}.json";
-        // Names have one-second resolution, so a second error within the same second replaces the
-        // file.
+        // File name style: Log_20251127153915123.json, to the millisecond, so a second error
+        // within the same second gets its own file.
+        var fileName = $"Log_{DateTime.Now:yyyyMMddHHmmssfff}.json";
         var fullPath = Path.Combine(LogDirectory, fileName);
 
         var jsonOptions = new JsonSerializerOptions
