@@ -173,6 +173,7 @@ namespace MYNotes.Forms
             };
 
             this.FormClosing += NoteForm_FormClosing;
+            this.FormClosed += (sender, e) => checkMouseTimer.Dispose();
             this.ResizeEnd += NoteForm_ResizeEnd;
             this.Activated += NoteForm_Activated;
         }
