@@ -105,7 +105,7 @@ namespace MYNotes.Forms
 
         private void buttonNoteForm_Background_Color_Click(object sender, EventArgs e)
         {
-            ColorDialog f = new ColorDialog();
+            using ColorDialog f = new ColorDialog();
 
             DialogResult result = f.ShowDialog();
             if (result == DialogResult.OK)
@@ -116,7 +116,7 @@ namespace MYNotes.Forms
         }
         private void textBoxNoteForm_Font_Click(object sender, EventArgs e)
         {
-            FontDialog f = new FontDialog();
+            using FontDialog f = new FontDialog();
             // Opens with the current choice preselected; a cancelled dialog leaves CurrentFont
             // unchanged.
             f.Font = CurrentFont;
