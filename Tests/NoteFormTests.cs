@@ -99,7 +99,7 @@ public class NoteFormTests : NoteTestBase
         var noteForm = NewNote();
         Find<RichTextBox>(noteForm).Text = "Anruf Meier\nzweite Zeile";
         SendMessage(noteForm, 0xA4, 2);
-        var titleMenu = (ContextMenuStrip)typeof(NoteForm).GetField("formTextlContextMenu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(noteForm);
+        var titleMenu = (ContextMenuStrip)typeof(NoteForm).GetField("formTextContextMenu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(noteForm);
         Assert.True(titleMenu.Visible);
         string suggested = null;
 

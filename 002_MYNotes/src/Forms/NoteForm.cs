@@ -19,7 +19,7 @@ namespace MYNotes.Forms
         private int normalHeight = 0;
         private Timer checkMouseTimer;
         private bool suppressExpandOnFocus = false;
-        private ContextMenuStrip formTextlContextMenu = new ContextMenuStrip();
+        private ContextMenuStrip formTextContextMenu = new ContextMenuStrip();
 
         private bool isBlocked = false;        
         private Note note = null;
@@ -192,7 +192,7 @@ namespace MYNotes.Forms
         private void NoteForm_ResizeEnd(object sender, EventArgs e)
         {
             checkMouseTimer.Stop();
-            if (this.Height > 39)
+            if (this.Height > collapsedHeight)
             {
                 normalHeight = this.Height;
             }
@@ -347,7 +347,7 @@ namespace MYNotes.Forms
             }
             if (m.Msg == 0xA4 && m.WParam.ToInt32() == 2)
             {
-                formTextlContextMenu.Show(Cursor.Position);
+                formTextContextMenu.Show(Cursor.Position);
                 return;
             }
             
@@ -405,9 +405,9 @@ namespace MYNotes.Forms
             miTopMostOnlyMe.Click += OnTopMostOnlyMe;
             contextMenu.Items.Add(miTopMostOnlyMe);
 
-            ToolStripMenuItem miTopMostAllNodes = new ToolStripMenuItem(SettingsManager.LocalizationSettings.NOTEFORM_ToolStripMenuItem_TopMostAll_Text);
-            miTopMostAllNodes.Click += OnTopMostAllNodes;
-            contextMenu.Items.Add(miTopMostAllNodes);
+            ToolStripMenuItem miTopMostAllNotes = new ToolStripMenuItem(SettingsManager.LocalizationSettings.NOTEFORM_ToolStripMenuItem_TopMostAll_Text);
+            miTopMostAllNotes.Click += OnTopMostAllNotes;
+            contextMenu.Items.Add(miTopMostAllNotes);
 
             ToolStripMenuItem miTopMostNoOne = new ToolStripMenuItem(SettingsManager.LocalizationSettings.NOTEFORM_ToolStripMenuItem_TopMostNone_Text);
             miTopMostNoOne.Click += OnTopMostNoOne;
@@ -417,7 +417,7 @@ namespace MYNotes.Forms
             this.richTextBoxBody.ContextMenuStrip = contextMenu;
 
             ///-- form menu
-            formTextlContextMenu.Items.Add(new ToolStripMenuItem(
+            formTextContextMenu.Items.Add(new ToolStripMenuItem(
                 SettingsManager.LocalizationSettings.NOTEFORM_ToolStripMenuItem_EditTitel_Text,
                 null, OnEditTitel));
         }
@@ -515,7 +515,7 @@ namespace MYNotes.Forms
         /// <summary>
         /// This form itself is left unchanged.
         /// </summary>
-        private void OnTopMostAllNodes(object sender, EventArgs e)
+        private void OnTopMostAllNotes(object sender, EventArgs e)
         {
             foreach (NoteForm noteForm in NoteFormManager.NoteForms)
             {
