@@ -22,14 +22,14 @@ namespace MYNotes.Forms
             // Must run first: the localisation and settings steps write into controls created
             // here.
             InitializeComponent();
-            AppyLocalisation();
+            ApplyLocalisation();
             ApplySettings();
         }
 
         #region Add/Apply Settings
 
 
-        private void AppyLocalisation()
+        private void ApplyLocalisation()
         {
             this.Text = $"{SettingsManager.LocalizationSettings.APPNAME_KDMONITOR}-{SettingsManager.LocalizationSettings.USERSETTINGSFORM_Text}";
             labelPcUserName.Text = SettingsManager.LocalizationSettings.USERSETTINGSFORM_labelPcUserName_Text;
@@ -105,25 +105,23 @@ namespace MYNotes.Forms
 
         private void buttonNoteForm_Background_Color_Click(object sender, EventArgs e)
         {
-            using ColorDialog f = new ColorDialog();
+            using ColorDialog colorDialog = new ColorDialog();
 
-            DialogResult result = f.ShowDialog();
-            if (result == DialogResult.OK)
+            if (colorDialog.ShowDialog() == DialogResult.OK)
             {
                 // The button's colour is the only store of the choice; ApplyAndSave reads it back.
-                this.buttonNoteForm_Background_Color.BackColor = f.Color;
+                this.buttonNoteForm_Background_Color.BackColor = colorDialog.Color;
             }
         }
         private void textBoxNoteForm_Font_Click(object sender, EventArgs e)
         {
-            using FontDialog f = new FontDialog();
+            using FontDialog fontDialog = new FontDialog();
             // Opens with the current choice preselected; a cancelled dialog leaves CurrentFont
             // unchanged.
-            f.Font = CurrentFont;
-            DialogResult result = f.ShowDialog();
-            if (result == DialogResult.OK)
+            fontDialog.Font = CurrentFont;
+            if (fontDialog.ShowDialog() == DialogResult.OK)
             {
-                this.CurrentFont = f.Font;
+                this.CurrentFont = fontDialog.Font;
                 this.textBoxNoteForm_Font.Text = CurrentFont.ToString();
             }
         }
