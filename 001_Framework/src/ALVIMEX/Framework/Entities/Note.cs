@@ -25,8 +25,7 @@ namespace ALVIMEX.Framework.Entities
                     try
                     {
                         var converter = System.ComponentModel.TypeDescriptor.GetConverter(typeof(Font));
-                        Font f = (Font)converter.ConvertFromInvariantString(font);
-                        return f;
+                        return (Font)converter.ConvertFromInvariantString(font);
                     }
                     catch
                     {

@@ -71,8 +71,7 @@ namespace ALVIMEX.Framework.Imports
                     continue; // Leerzeilen überspringen
                 }
 
-                VaudisClassicImportCustomer customerW01Ad = ParseCustomerLine(line);
-                VaudisCustomers.Add(customerW01Ad);
+                VaudisCustomers.Add(ParseCustomerLine(line));
             }
         }
         /// <summary>
@@ -97,8 +96,7 @@ namespace ALVIMEX.Framework.Imports
                     continue; // Leerzeilen überspringen
                 }
 
-                VaudisClassicImportCar carW01Fz = ParseCarLine(line);
-                VaudisCars.Add(carW01Fz);
+                VaudisCars.Add(ParseCarLine(line));
             }
         }
         /// <summary>
