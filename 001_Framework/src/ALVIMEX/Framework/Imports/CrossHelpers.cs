@@ -36,37 +36,37 @@ namespace ALVIMEX.Framework.Imports
             CrossCustomers.Clear();
 
             // read fz files (Fahrzeug: Car)
-            string latestFzFeed;
+            string latestFeed;
             // Takes the newest file whose name starts with a yyyyMMddHHmmss timestamp and an
             // underscore. The plain CSV is only tried when no gzip file matches. GetFileByAge
             // returns null when nothing matches, and File.Exists(null) is false.
-            latestFzFeed = Framework.Helpers.FileHelper.GetFileByAge(inputDirectory, true, "*_" + Properties.Settings.Default.ImportCrossFileNameFzCsvGz);
-            if (File.Exists(latestFzFeed))
+            latestFeed = Framework.Helpers.FileHelper.GetFileByAge(inputDirectory, true, "*_" + Properties.Settings.Default.ImportCrossFileNameFzCsvGz);
+            if (File.Exists(latestFeed))
             {
-                ReadCarGzFile(latestFzFeed);
+                ReadCarGzFile(latestFeed);
             }
             else
             {
-                latestFzFeed = Framework.Helpers.FileHelper.GetFileByAge(inputDirectory, true, "*_" + Properties.Settings.Default.ImportCrossFileNameFzCsv);
-                if (File.Exists(latestFzFeed))
+                latestFeed = Framework.Helpers.FileHelper.GetFileByAge(inputDirectory, true, "*_" + Properties.Settings.Default.ImportCrossFileNameFzCsv);
+                if (File.Exists(latestFeed))
                 {
-                    ReadCarCsvFile(latestFzFeed);
+                    ReadCarCsvFile(latestFeed);
                 }
             }
 
 
             // read ad files (Addresse: Customer)
-            latestFzFeed = Framework.Helpers.FileHelper.GetFileByAge(inputDirectory, true, "*_" + Properties.Settings.Default.ImportCrossFileNameAdCsvGz);
-            if (File.Exists(latestFzFeed))
+            latestFeed = Framework.Helpers.FileHelper.GetFileByAge(inputDirectory, true, "*_" + Properties.Settings.Default.ImportCrossFileNameAdCsvGz);
+            if (File.Exists(latestFeed))
             {
-                ReadCustomerGzFile(latestFzFeed);
+                ReadCustomerGzFile(latestFeed);
             }
             else
             {
-                latestFzFeed = Framework.Helpers.FileHelper.GetFileByAge(inputDirectory, true, "*_" + Properties.Settings.Default.ImportCrossFileNameAdCsv);
-                if (File.Exists(latestFzFeed))
+                latestFeed = Framework.Helpers.FileHelper.GetFileByAge(inputDirectory, true, "*_" + Properties.Settings.Default.ImportCrossFileNameAdCsv);
+                if (File.Exists(latestFeed))
                 {
-                    ReadCustomerCsvFile(latestFzFeed);
+                    ReadCustomerCsvFile(latestFeed);
                 }
             }
 
