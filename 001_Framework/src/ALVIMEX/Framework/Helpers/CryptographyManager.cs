@@ -45,44 +45,37 @@ namespace ALVIMEX.Framework.Helpers
         /// </summary>
         public static string EncryptString(string strValue)
         {
-            try
+            byte[] clearKey = CryptographyManager.GetKeyByKeyString();
+            byte[] clearIV = CryptographyManager.GetIVByKeyString();
+
+            string strEncrypted = "";
+
+            RijndaelManaged rMan = new RijndaelManaged();
+            rMan.BlockSize = CryptographyManager.BlockSize;
+            rMan.KeySize = CryptographyManager.KeySize;
+
+            MemoryStream streamIn = new MemoryStream(Encoding.Unicode.GetBytes(strValue));
+            MemoryStream streamOut = new MemoryStream();
+            CryptoStream cryptStream = new CryptoStream(streamOut, rMan.CreateEncryptor(clearKey, clearIV), CryptoStreamMode.Write);
+
+            int intData;
+            while ((intData = streamIn.ReadByte()) != -1) cryptStream.WriteByte((byte)intData);
+
+            // Closing the CryptoStream writes the final padded block, so ToArray must come
+            // after it. MemoryStream.ToArray still works once the stream is closed.
+            cryptStream.Close();
+            streamOut.Close();
+            streamIn.Close();
+
+            byte[] encrypted = streamOut.ToArray();
+
+            foreach(byte b in encrypted) 
             {
-                byte[] clearKey = CryptographyManager.GetKeyByKeyString();
-                byte[] clearIV = CryptographyManager.GetIVByKeyString();
-
-                string strEncrypted = "";
-
-                RijndaelManaged rMan = new RijndaelManaged();
-                rMan.BlockSize = CryptographyManager.BlockSize;
-                rMan.KeySize = CryptographyManager.KeySize;
-
-                MemoryStream streamIn = new MemoryStream(Encoding.Unicode.GetBytes(strValue));
-                MemoryStream streamOut = new MemoryStream();
-                CryptoStream cryptStream = new CryptoStream(streamOut, rMan.CreateEncryptor(clearKey, clearIV), CryptoStreamMode.Write);
-
-                int intData;
-                while ((intData = streamIn.ReadByte()) != -1) cryptStream.WriteByte((byte)intData);
-
-                // Closing the CryptoStream writes the final padded block, so ToArray must come
-                // after it. MemoryStream.ToArray still works once the stream is closed.
-                cryptStream.Close();
-                streamOut.Close();
-                streamIn.Close();
-
-                byte[] encrypted = streamOut.ToArray();
-
-                foreach(byte b in encrypted) 
-                {
-                    // Two uppercase hex digits per byte, e.g. 10 becomes "0A".
-                    strEncrypted += b.ToString("X2");
-                }
-
-                return (strEncrypted);
+                // Two uppercase hex digits per byte, e.g. 10 becomes "0A".
+                strEncrypted += b.ToString("X2");
             }
-            catch
-            {
-                throw;
-            }
+
+            return (strEncrypted);
         }
 
         /// <summary>
